@@ -16,7 +16,7 @@ foreach (string name in names)
     GameObject go = GameObject.Find(name);
     SpriteRenderer renderer = go.GetComponent<SpriteRenderer>();
     Color32 c = renderer.color;
-    Console.WriteLine($"{name}: position {V(go.transform.position)}, scale {V(go.transform.localScale)}, colour ({c.r}, {c.g}, {c.b}, {c.a}), sprite {renderer.sprite.texture.width} x {renderer.sprite.texture.height}");
+    Console.WriteLine($"{name}: position {Format(go.transform.position)}, scale {Format(go.transform.localScale)}, colour ({c.r}, {c.g}, {c.b}, {c.a}), sprite {renderer.sprite.texture.width} x {renderer.sprite.texture.height}");
 }
 
 GO.OFFrepStart();
@@ -24,11 +24,11 @@ GO.OFFrepUpdate();
 GO.OFFwin();
 foreach (string name in names)
 {
-    Console.WriteLine($"{name} after OFF: position {V(GameObject.Find(name).transform.position)}");
+    Console.WriteLine($"{name} after OFF: position {Format(GameObject.Find(name).transform.position)}");
 }
 
 ACL acl = new ACL();
 acl.LstC = new List<ACL> { new ACL { text = "first child" }, new ACL { text = "second child" } };
 Console.WriteLine($"ACL: LstC.Count {acl.LstC.Count}, C.text {acl.C.text}");
 
-static string V(Vector3 v) => $"({v.x}, {v.y}, {v.z})";
+static string Format(Vector3 v) => $"({v.x}, {v.y}, {v.z})";
