@@ -119,12 +119,10 @@ namespace UnityEngine
     public class Sprite
     {
         public Texture2D texture;
-        public Rect rect;
-        public Vector2 pivot;
 
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot)
         {
-            return new Sprite { texture = texture, rect = rect, pivot = pivot };
+            return new Sprite { texture = texture };
         }
     }
 
